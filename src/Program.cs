@@ -28,7 +28,7 @@ namespace DynamicStaticValues
             // Index 1 is the second database in the collection; the call fails if the server has
             // fewer than two.
             Database databaseObject = serverObject.Databases[1];
-            Property propNoSelected = null, propIsSelected = null;
+            Property propPrimaryFilePath = null, propIsFullTextEnabled = null;
 
             // The loop keeps only the last match per name; a variable stays null if that property
             // is absent.
@@ -36,16 +36,16 @@ namespace DynamicStaticValues
             {
                 if (p.Name == "PrimaryFilePath")
                 {
-                    propNoSelected = p;
+                    propPrimaryFilePath = p;
                 }
                 if (p.Name == "IsFullTextEnabled")
                 {
-                    propIsSelected = p;
+                    propIsFullTextEnabled = p;
                 }
             }
      
-            PropertyOut(propNoSelected, Console.Out);
-            PropertyOut(propIsSelected, Console.Out);
+            PropertyOut(propPrimaryFilePath, Console.Out);
+            PropertyOut(propIsFullTextEnabled, Console.Out);
             // Fetched again by name to compare its output with the one found by the loop.
             Property prop2 = databaseObject.Properties["PrimaryFilePath"];
             PropertyOut(prop2, Console.Out);
